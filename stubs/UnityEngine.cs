@@ -26,8 +26,7 @@ namespace UnityEngine
 		{
 			now += dt;
 			keys = new HashSet<KeyCode>(pressed);
-			var live = scene.Where(g => g.activeSelf).SelectMany(g => g.components)
-				.OfType<MonoBehaviour>().Where(b => b.enabled).ToList();
+			var live = Object.FindObjectsOfType<MonoBehaviour>().Where(b => b.enabled).ToList();
 			foreach (var b in live.Where(b => !b.started))
 			{
 				b.started = true;
