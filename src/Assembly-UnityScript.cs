@@ -12,7 +12,7 @@ public class ShowAllEffect : UnityEngine.MonoBehaviour
     }
     public virtual void Start()
     {
-        UnityEngine.Transform s = UnityEngine.Object.Instantiate(this.Effect[this.i], new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.identity);
+        UnityEngine.Object.Instantiate(this.Effect[this.i], new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.identity);
     }
     public virtual void Update()
     {
@@ -23,7 +23,7 @@ public class ShowAllEffect : UnityEngine.MonoBehaviour
                 this.i = 51;
             else
                 this.i--;
-            UnityEngine.Transform s = UnityEngine.Object.Instantiate(this.Effect[this.i], new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.identity);
+            UnityEngine.Object.Instantiate(this.Effect[this.i], new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.identity);
         }
         if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.X))
         {
@@ -31,11 +31,11 @@ public class ShowAllEffect : UnityEngine.MonoBehaviour
                 this.i++;
             else
                 this.i = 0;
-            UnityEngine.Transform s = UnityEngine.Object.Instantiate(this.Effect[this.i], new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.identity);
+            UnityEngine.Object.Instantiate(this.Effect[this.i], new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.identity);
         }
         if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.C))
         {
-            UnityEngine.Transform s = UnityEngine.Object.Instantiate(this.Effect[this.i], new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.identity);
+            UnityEngine.Object.Instantiate(this.Effect[this.i], new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.identity);
         }
     }
 }
