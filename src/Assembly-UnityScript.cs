@@ -16,7 +16,7 @@ public class ShowAllEffect : UnityEngine.MonoBehaviour
     }
     public virtual void Update()
     {
-        this.Text1.text = System.Convert.ToString((this.i + 1)) + ":" + System.Convert.ToString(this.EffectName[this.i]);
+        this.Text1.text = (this.i + 1) + ":" + this.EffectName[this.i];
         if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Z))
         {
             if (this.i <= 0)
